@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Same pattern for stage 2: shown at counter 2, removed from 3.
+/// </summary>
+public class kyouhudoscript2 : MonoBehaviour {
+
+	private float a=0;//作動管理
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(a==0){if(kyouhudoscript.kyouhudo==2){
+				transform.position += new Vector3(0f, 0f, -30f);
+				a=1;
+			}
+		}
+		if(kyouhudoscript.kyouhudo>=3){
+			Destroy (gameObject);}
+	}
+}

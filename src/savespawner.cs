@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns the save prefab once, 0.2 s after enter2.save becomes 1.
+/// </summary>
+public class savespawner : MonoBehaviour
+{
+    public GameObject save;
+    private float timer;
+    private float a;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // The timer is never reset, so after the first spawn any later re-arm fires on the next
+        // frame.
+        if(a==0 && enter2.save == 1)
+        {
+
+timer+=Time.deltaTime;
+if(timer>= 0.2f)
+{
+    a=1;
+   if (save)
+                {
+
+                    Instantiate(save, transform.position, transform.rotation);
+
+                } 
+}
+
+       
+        
+
+        }
+        // Setting enter2.save back to 0 re-arms the spawn.
+        if(enter2.save == 0)
+        {
+            a=0;
+        }
+
+
+
+    }
+}

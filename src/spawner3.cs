@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// One-shot delayed spawn that keeps its object alive. The a flag stops it from repeating.
+/// </summary>
+public class spawner3 : MonoBehaviour
+{
+    private float timer;
+    public GameObject nannka;
+    public float kannkaku;
+    private float a;
+
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        timer += Time.deltaTime;
+
+        if (a == 0 && timer >= kannkaku)
+        {
+            if (nannka)
+            {
+                Instantiate(nannka, transform.position, transform.rotation);
+            }
+
+            a = 1;
+
+        }
+
+    }
+}
