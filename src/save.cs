@@ -12,9 +12,9 @@ public class save : MonoBehaviour
     void Start()
     {
 
-PlayerPrefs.GetFloat(stageclear.CLEARDATA);
-PlayerPrefs.GetFloat(stageclear2.CLEARDATA2);
-PlayerPrefs.GetFloat(stageclear3.CLEARDATA3);
+save1=PlayerPrefs.GetFloat(stageclear.CLEARDATA);
+save2=PlayerPrefs.GetFloat(stageclear2.CLEARDATA2);
+save3=PlayerPrefs.GetFloat(stageclear3.CLEARDATA3);
 
 
 

@@ -8,8 +8,7 @@ public class vs2spawner : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-       // It reads save.save1, which save only fills in its Update, so the order of scripts
-       // matters.
+       // It reads save.save1, which save fills in its Start, so save must start first.
        if(save.save1==1)
        {
         transform.position=new Vector3(-2.21f,3.71f,-1);

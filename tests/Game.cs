@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -30,13 +31,14 @@ public abstract class Game
         return gameObject.AddComponent<T>();
     }
 
-    // A prefab of the script, or a bare one when no script is named.
-    protected static GameObject Prefab<T>(string tag = "Untagged") where T : Component
+    // A prefab of the script, its inspector fields set by set.
+    protected static GameObject Prefab<T>(Action<T> set = null, string tag = "Untagged") where T : Component
     {
         var gameObject = Engine.Prefab(typeof(T).Name, tag);
         gameObject.AddComponent<AudioSource>();
         gameObject.AddComponent<BoxCollider>();
-        if (typeof(T) != typeof(Component)) gameObject.AddComponent<T>();
+        var component = gameObject.AddComponent<T>();
+        set?.Invoke(component);
         return gameObject;
     }
 
