@@ -89,8 +89,10 @@ namespace UnityEngine
         public void Rotate(Vector3 eulers)
         {
             var turn = rotation.eulerAngles + eulers;
-            rotation = new Quaternion { eulerAngles = new Vector3((turn.x % 360 + 360) % 360, (turn.y % 360 + 360) % 360, (turn.z % 360 + 360) % 360) };
+            rotation = new Quaternion { eulerAngles = new Vector3(Wrap(turn.x), Wrap(turn.y), Wrap(turn.z)) };
         }
+
+        static float Wrap(float degrees) => (degrees % 360 + 360) % 360;
     }
 
     public class BoxCollider : Component
