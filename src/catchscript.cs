@@ -33,6 +33,7 @@ public class catchscript : MonoBehaviour {
 
 			}
 			Destroy(gameObject);
+			enabled = false;
 
 		}
 		if(other.gameObject.tag == "timer"){
@@ -42,6 +43,7 @@ public class catchscript : MonoBehaviour {
 				
 			}
 			Destroy(gameObject);
+			enabled = false;
 			
 		}
 		if(other.gameObject.tag == "huku"){
@@ -51,6 +53,7 @@ public class catchscript : MonoBehaviour {
 				
 			}
 			Destroy(gameObject);
+			enabled = false;
 			
 		}
 		if(other.gameObject.tag == "tikuwa"){
@@ -60,10 +63,12 @@ public class catchscript : MonoBehaviour {
 				
 			}
 			Destroy(gameObject);
+			enabled = false;
 			
 		}
 		if(other.gameObject.tag == "tuta"){
 			Destroy(gameObject);
+			enabled = false;
 			
 		}
 		
@@ -76,6 +81,7 @@ public class catchscript : MonoBehaviour {
 							Instantiate (dead, transform.position, transform.rotation);
 					}
 			Destroy(gameObject);
+			enabled = false;
 		}
 		if(other.gameObject.tag == "light"){
 			playerscript1.die = 1f;
@@ -84,6 +90,7 @@ public class catchscript : MonoBehaviour {
 				Instantiate(dead2, transform.position, transform.rotation);
 			}
 			Destroy(gameObject);
+			enabled = false;
 		}
 	}
 	
@@ -101,6 +108,7 @@ public class catchscript : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy(gameObject);
+			return;
 		}
 		if(playerscript1.clear == 1f){
 			camerascript.camerastop = 1f;
@@ -108,6 +116,7 @@ public class catchscript : MonoBehaviour {
 				Instantiate(win, transform.position, transform.rotation);
 			}
 			Destroy(gameObject);
+			return;
 		}
 		timer += Time.deltaTime;
 		// When hand is 1, the form reverts to the player prefab 0.2 s after spawning.

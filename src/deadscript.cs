@@ -39,6 +39,7 @@ public class deadscript : MonoBehaviour {
 				Instantiate(dead, transform.position, transform.rotation);
 			}
 			Destroy(gameObject);
+			enabled = false;
 		}
 		if(other.gameObject.tag == "light"){
 			playerscript1.die = 1f;
@@ -47,6 +48,7 @@ public class deadscript : MonoBehaviour {
 				Instantiate(dead2, transform.position, transform.rotation);
 			}
 			Destroy(gameObject);
+			enabled = false;
 		}
 	}
 }

@@ -26,6 +26,7 @@ public class kamae : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 		if (other.gameObject.tag == "light") {
 			playerscript1.die = 1;
@@ -34,6 +35,7 @@ public class kamae : MonoBehaviour {
 				Instantiate (dead2, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 	}
 	// Update is called once per frame
@@ -45,16 +47,16 @@ public class kamae : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 
-		// Does not return after Destroy, so the rest of this frame still runs on the object being
-		// destroyed.
 		if(playerscript1.clear==1){
 			camerascript.camerastop=1;
 			if (win) {
 				Instantiate (win, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 		// At x exactly 0 both checks run and the later one leaves hidarihazi at 0.
 		if (transform.position.x <= 0) {

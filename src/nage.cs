@@ -20,6 +20,7 @@ public class nage : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 		if (other.gameObject.tag == "light") {
 			playerscript1.die = 1;
@@ -28,6 +29,7 @@ public class nage : MonoBehaviour {
 				Instantiate (dead2, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 	}
 	// Update is called once per frame
@@ -38,6 +40,7 @@ public class nage : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 		if(playerscript1.clear==1){
 			camerascript.camerastop=1;
@@ -45,10 +48,9 @@ public class nage : MonoBehaviour {
 				Instantiate (win, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 		timer += Time.deltaTime;
-		// This runs even on a frame that already called Destroy above, so nagego can still spawn
-		// on that same frame.
 		if (timer >= 0.1f) {
 			if (nagego) {
 				Instantiate(nagego,transform.position,transform.rotation);

@@ -18,6 +18,7 @@ public class nage2 : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 		if (other.gameObject.tag == "light") {
 			playerscript1.die = 1;
@@ -26,6 +27,7 @@ public class nage2 : MonoBehaviour {
 				Instantiate (dead2, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			enabled = false;
 		}
 	}
 	// Update is called once per frame
@@ -35,6 +37,7 @@ public class nage2 : MonoBehaviour {
 				Instantiate (dead, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 		if(playerscript1.clear==1){
 			camerascript.camerastop=1;
@@ -42,6 +45,7 @@ public class nage2 : MonoBehaviour {
 				Instantiate (win, transform.position, transform.rotation);
 			}
 			Destroy (gameObject);
+			return;
 		}
 		timer += Time.deltaTime;
 		if (timer >= 0.2f) {

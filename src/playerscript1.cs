@@ -58,6 +58,7 @@ public class playerscript1 : MonoBehaviour
 
             }
             Destroy(gameObject);
+            enabled = false;
 
         }
 
@@ -74,6 +75,7 @@ public class playerscript1 : MonoBehaviour
             }
 
             Destroy(gameObject);
+            enabled = false;
         }
 
 
@@ -93,6 +95,7 @@ public class playerscript1 : MonoBehaviour
 
             }
             Destroy(gameObject);
+            return;
 
         }
 
@@ -107,6 +110,7 @@ public class playerscript1 : MonoBehaviour
 
             }
             Destroy(gameObject);
+            return;
 
         }
         // x < 0 and x >= 0 cover every position, so hidarihazi is always written each frame.

@@ -17,8 +17,6 @@ public class savespawner : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The timer is never reset, so after the first spawn any later re-arm fires on the next
-        // frame.
         if(a==0 && enter2.save == 1)
         {
 
@@ -42,6 +40,7 @@ if(timer>= 0.2f)
         if(enter2.save == 0)
         {
             a=0;
+            timer=0;
         }
 
 

@@ -55,10 +55,9 @@ public class tyugakusei1 : MonoBehaviour
 
                     Instantiate(ver2, transform.position, transform.rotation);
                 }
-                // The later checks still run this frame, because Destroy takes effect at the end
-                // of the frame.
                 Destroy(gameObject);
                 v2 = 1;
+                return;
 
             }
 
@@ -77,6 +76,7 @@ public class tyugakusei1 : MonoBehaviour
 
             }
             Destroy(gameObject);
+            return;
 
         }
 
@@ -121,6 +121,7 @@ public class tyugakusei1 : MonoBehaviour
         if (other.gameObject.tag == "sound")
         {
             Destroy(gameObject);
+            enabled = false;
             if (nice)
             {
 

@@ -31,6 +31,7 @@ public class yaburi : MonoBehaviour
 
             }
             Destroy(gameObject);
+            return;
 
 
         }
@@ -45,6 +46,7 @@ public class yaburi : MonoBehaviour
 
             }
             Destroy(gameObject);
+            return;
 
         }
 
@@ -79,6 +81,7 @@ public class yaburi : MonoBehaviour
 
             }
             Destroy(gameObject);
+            enabled = false;
 
         }
 
@@ -95,6 +98,7 @@ public class yaburi : MonoBehaviour
             }
 
             Destroy(gameObject);
+            enabled = false;
         }
     }
 }

@@ -313,6 +313,7 @@ public class StageTests : Game
         Run(1);
         Assert.Equal(1f, playerscript1.die);
         Assert.Equal(1f, camerascript.camerastop);
+        Assert.Single(Engine.objects, o => o.name == "dead" && o.transform.position.x == 0);
         Run(1);
         Assert.All(forms, form => Assert.False(form.gameObject));
         Assert.Equal(6, Engine.objects.Count(o => o.name == "dead" && o.transform.position.x == 9));
@@ -334,12 +335,14 @@ public class StageTests : Game
             playerscript1.clear = 0;
             var form = Engine.Add(type.Name).AddComponent(type);
             form.gameObject.AddComponent<BoxCollider>();
+            type.GetField("dead").SetValue(form, Engine.Prefab("dead"));
             type.GetField("dead2").SetValue(form, Engine.Prefab("dead2"));
             type.GetField("win").SetValue(form, Engine.Prefab("win"));
             Box("light");
             Run(1);
             Assert.Equal(1f, playerscript1.die);
-            Assert.NotNull(Find("dead2"));
+            Assert.Single(Engine.objects, o => o.name == "dead2");
+            Assert.Null(Find("dead"));
             Assert.Null(Find(type.Name));
 
             Engine.Clear();

@@ -73,7 +73,11 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
     }
 
-    public class Behaviour : Component { }
+    public class Behaviour : Component
+    {
+        // A disabled behaviour gets no Start or Update.
+        public bool enabled = true;
+    }
 
     public class MonoBehaviour : Behaviour
     {
