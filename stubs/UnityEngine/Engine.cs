@@ -41,7 +41,8 @@ namespace UnityEngine
             Input.held = Input.next;
             Input.next = new HashSet<string>();
             var live = scene.ToList();
-            foreach (var behaviour in Behaviours(live).Where(b => b.enabled && !b.started))
+            var behaviours = Behaviours(live);
+            foreach (var behaviour in behaviours.Where(b => b.enabled && !b.started))
             {
                 behaviour.started = true;
                 Call(behaviour, "Start");
@@ -57,7 +58,7 @@ namespace UnityEngine
                 foreach (var behaviour in Behaviours(new[] { b })) Call(behaviour, "OnCollisionEnter", new Collision(a));
             }
             touching = now.ToHashSet();
-            foreach (var behaviour in Behaviours(live).Where(b => b.enabled)) Call(behaviour, "Update");
+            foreach (var behaviour in behaviours.Where(b => b.enabled)) Call(behaviour, "Update");
             foreach (var gameObject in live.Where(o => o.dying)) Remove(gameObject);
             scene.AddRange(born);
             born.Clear();
