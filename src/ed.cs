@@ -5,11 +5,6 @@ using UnityEngine;
 /// </summary>
 public class ed : MonoBehaviour {
 
-	public ed(){
-
-	}
-
-
 	// Use this for initialization
 	void Start () {
 		// Other save3 values leave the position unchanged.

@@ -16,17 +16,15 @@ public class ittobi : MonoBehaviour {
 	void Update () {
 		if (a >= 0.5f) {
 			transform.Rotate (new Vector3 (0, 0, -2f));
-			Vector3 temp = transform.position;
 			// Moves 0.5 toward negative z per frame, so from z 0 it reaches -8.5 in 17 frames
 			// regardless of frame rate.
-			if (temp.z > -8.5f) {
+			if (transform.position.z > -8.5f) {
 				transform.position += new Vector3 (Random.Range (0.2f, 0.5f), 0.1f, -0.5f);
 			}
 		}
 		if (a < 0.5f) {
 			transform.Rotate (new Vector3 (0, 0, 2f));
-			Vector3 temp = transform.position;
-			if (temp.z > -8.5f) {
+			if (transform.position.z > -8.5f) {
 				transform.position += new Vector3 (Random.Range (-0.1f, -0.2f), 0.1f, -0.5f);
 			}
 		}
