@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -12,7 +11,7 @@ public class yukidama : MonoBehaviour
     void Start()
     {
         // The int overload returns 0 or 1, so each direction has an even chance.
-        a = UnityEngine.Random.Range(0,2);
+        a = Random.Range(0,2);
     }
 
     // Update is called once per frame
@@ -23,7 +22,7 @@ public class yukidama : MonoBehaviour
         {
             if (transform.position.z > -8.5f)
             {
-                transform.position += new Vector3(UnityEngine.Random.Range(0.2f, 0.5f), 0.13f, -0.5f);
+                transform.position += new Vector3(Random.Range(0.2f, 0.5f), 0.13f, -0.5f);
             }
         }
         if (a < 0.5f)
@@ -32,7 +31,7 @@ public class yukidama : MonoBehaviour
             {
                 // With Range(-0.1,-0.2) the bounds are reversed, and the value still lands between
                 // them.
-                transform.position += new Vector3(UnityEngine.Random.Range(-0.1f, -0.2f), 0.13f, -0.5f);
+                transform.position += new Vector3(Random.Range(-0.1f, -0.2f), 0.13f, -0.5f);
             }
         }
 
