@@ -3,7 +3,7 @@ using UnityEngine;
 public class cursor2 : MonoBehaviour {
 	public static float cursor02 = 2f;
 	private float timer = 0f;
-	private float a;
+	private float ready;
 
 
 	// Use this for initialization
@@ -40,23 +40,23 @@ public class cursor2 : MonoBehaviour {
 								// moving two steps.
 								timer += Time.deltaTime;
 								if (timer >= 0.1f) {
-										a = 1f;
+										ready = 1f;
 								}
 								
 			
-								if (a == 1f) {
+								if (ready == 1f) {
 										
 										if (Input.GetKeyDown ("down")) {
 										GetComponent<AudioSource>().Play();
 												cursor02 -= 1f;
-												a = 0f;
+												ready = 0f;
 												timer = 0f;
 										}
 										
 										if (Input.GetKeyDown ("up")) {
 										GetComponent<AudioSource>().Play();
 												cursor02 += 1f;
-												a = 0f;
+												ready = 0f;
 												timer = 0f;
 										}
 								}

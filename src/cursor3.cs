@@ -6,7 +6,7 @@ public class cursor3 : MonoBehaviour {
 	/// </summary>
 	public static float cursor03 = 5f;
 	private float timer = 0f;
-	private float a;
+	private float ready;
 
 
 
@@ -64,23 +64,23 @@ public class cursor3 : MonoBehaviour {
 				// Each middle entry waits 0.1 s after arriving before accepting keys, so one press
 				// moves only one step.
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 4f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}
@@ -110,23 +110,23 @@ public class cursor3 : MonoBehaviour {
 				transform.position = new Vector3 (-3.55f, 3.35f, 0f);
 				timer += Time.deltaTime;
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}
@@ -135,23 +135,23 @@ public class cursor3 : MonoBehaviour {
 				transform.position = new Vector3 (-3.55f, 1.48f, 0f);
 				timer += Time.deltaTime;
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 3f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}
@@ -181,23 +181,23 @@ public class cursor3 : MonoBehaviour {
 				transform.position = new Vector3 (-3.55f, 3.35f, 0f);
 				timer += Time.deltaTime;
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}
@@ -206,23 +206,23 @@ public class cursor3 : MonoBehaviour {
 				transform.position = new Vector3 (-3.55f, 1.48f, 0f);
 				timer += Time.deltaTime;
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 2f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}
@@ -231,23 +231,23 @@ public class cursor3 : MonoBehaviour {
 				transform.position = new Vector3 (-3.55f, -1.8f, 0f);
 				timer += Time.deltaTime;
 				if (timer >= 0.1f) {
-					a = 1f;
+					ready = 1f;
 				}
 				
 				
-				if (a == 1f) {
+				if (ready == 1f) {
 					
 					if (Input.GetKeyDown ("down")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 -= 1f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 					
 					if (Input.GetKeyDown ("up")) {
 						GetComponent<AudioSource>().Play();
 						cursor03 += 2f;
-						a = 0f;
+						ready = 0f;
 						timer = 0f;
 					}
 				}

@@ -10,7 +10,7 @@ public class itspawner : MonoBehaviour {
 	public float heri;//1回で減る発生回数
 	private float timer=0f;
 	public float kannkaku=1f;//間隔
-	private float a,b;
+	private float roll,rolled;
 
 	// Use this for initialization
 	void Start () {
@@ -19,15 +19,15 @@ public class itspawner : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (b == 0) {
-			// The integer overload excludes the upper bound, giving 1 to 221, so a in 1..2 is 2 of
+		if (rolled == 0) {
+			// The integer overload excludes the upper bound, giving 1 to 221, so roll in 1..2 is 2 of
 			// 221 rolls, about 0.9 percent per cycle.
-			a=Random.Range(1,222);
-			b=1;
+			roll=Random.Range(1,222);
+			rolled=1;
 		}
 
-		if (b == 1) {
-		if(a<=2f&&a>=1f){
+		if (rolled == 1) {
+		if(roll<=2f&&roll>=1f){
 			timer += Time.deltaTime;
 			if (timer >= kannkaku) {
 				// kaisuu drops by heri per spawn; with heri at 0 the count never falls and the
@@ -39,18 +39,18 @@ public class itspawner : MonoBehaviour {
 					kaisuu-=heri;
 				}
 				timer=0f;
-				a=0;
-				b=0;
+				roll=0;
+				rolled=0;
 			}
 		}
 		// A missed roll still waits a full kannkaku before the next roll, so misses and hits take
 		// the same time.
-		if (a>2f) {
+		if (roll>2f) {
 			timer += Time.deltaTime;
 			if (timer >= kannkaku) {
 				timer=0f;
-				b=0;
-				a=0;
+				rolled=0;
+				roll=0;
 			}
 		}
 		}

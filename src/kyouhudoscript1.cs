@@ -5,17 +5,17 @@ using UnityEngine;
 /// removed from 2 on.
 /// </summary>
 public class kyouhudoscript1 : MonoBehaviour {
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	// Use this for initialization
 	void Start () {
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// a keeps the push to a single time while the counter stays at 1.
-		if(a==0){if(kyouhudoscript.kyouhudo==1){
+		// shown keeps the push to a single time while the counter stays at 1.
+		if(shown==0){if(kyouhudoscript.kyouhudo==1){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		// If the counter jumps past 1 before this runs, the piece is removed without ever being

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Same pattern for stage 18: shown at counter 18, removed from 19.
 /// </summary>
 public class kyouhudoscript18 : MonoBehaviour {
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	// Use this for initialization
 	void Start () {
 		
@@ -12,9 +12,9 @@ public class kyouhudoscript18 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(a==0){if(kyouhudoscript.kyouhudo==18){
+		if(shown==0){if(kyouhudoscript.kyouhudo==18){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		if(kyouhudoscript.kyouhudo>=19){

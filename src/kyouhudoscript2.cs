@@ -5,16 +5,16 @@ using UnityEngine;
 /// </summary>
 public class kyouhudoscript2 : MonoBehaviour {
 
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	// Use this for initialization
 	void Start () {
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if(a==0){if(kyouhudoscript.kyouhudo==2){
+		if(shown==0){if(kyouhudoscript.kyouhudo==2){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		if(kyouhudoscript.kyouhudo>=3){

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Final piece: shown at counter 21, and from 22 on it sets clear and leaves k22 in its place.
 /// </summary>
 public class kyouhudoscript21 : MonoBehaviour {
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	public GameObject k22;
 	// Use this for initialization
 	void Start () {
@@ -13,9 +13,9 @@ public class kyouhudoscript21 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(a==0){if(kyouhudoscript.kyouhudo==21){
+		if(shown==0){if(kyouhudoscript.kyouhudo==21){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		// Setting clear here makes kamae, nage and nage2 spawn their win effect and remove
@@ -24,13 +24,13 @@ public class kyouhudoscript21 : MonoBehaviour {
 			playerscript1.clear=1;
 			// When stage 21 was skipped, the push is done first so k22 appears at the shown
 			// position.
-			if(a==0){
+			if(shown==0){
 				transform.position += new Vector3(0f, 0f, -30f);
 					if (k22) {
 						Instantiate (k22, transform.position, transform.rotation);
 					}
 			Destroy(gameObject);}
-			if(a==1){
+			if(shown==1){
 					if (k22) {
 						Instantiate (k22, transform.position, transform.rotation);
 					}

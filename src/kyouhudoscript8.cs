@@ -4,7 +4,7 @@ using UnityEngine;
 /// Same pattern for stage 8: shown at counter 8, removed from 9.
 /// </summary>
 public class kyouhudoscript8 : MonoBehaviour {
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	
 	// Use this for initialization
 	void Start () {
@@ -13,9 +13,9 @@ public class kyouhudoscript8 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(a==0){if(kyouhudoscript.kyouhudo==8){
+		if(shown==0){if(kyouhudoscript.kyouhudo==8){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		if(kyouhudoscript.kyouhudo>=9){

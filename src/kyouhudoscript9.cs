@@ -4,7 +4,7 @@ using UnityEngine;
 /// Same pattern for stage 9: shown at counter 9, removed from 10.
 /// </summary>
 public class kyouhudoscript9 : MonoBehaviour {
-	private float a=0;//作動管理
+	private float shown=0;//作動管理
 	
 	// Use this for initialization
 	void Start () {
@@ -13,9 +13,9 @@ public class kyouhudoscript9 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(a==0){if(kyouhudoscript.kyouhudo==9){
+		if(shown==0){if(kyouhudoscript.kyouhudo==9){
 				transform.position += new Vector3(0f, 0f, -30f);
-				a=1;
+				shown=1;
 			}
 		}
 		if(kyouhudoscript.kyouhudo>=10){

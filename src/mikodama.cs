@@ -5,21 +5,21 @@ using UnityEngine;
 /// seconds.
 /// </summary>
 public class mikodama : MonoBehaviour {
-	private float a;
+	private float roll;
 	private float timer=0f;
 	// Use this for initialization
 
 	void Start () {
 		// Rolls 0 to 2.5, so about 40 percent go left, 40 percent go right and 20 percent are
 		// removed at once.
-		a=Random.Range(0f,2.5f);
-		if (a < 1.0f) {//右の神社からきて左のゲームオブジェクトをすり抜けて左の黒エリア接触時に消滅
+		roll=Random.Range(0f,2.5f);
+		if (roll < 1.0f) {//右の神社からきて左のゲームオブジェクトをすり抜けて左の黒エリア接触時に消滅
 			transform.position += new Vector3 (-2f, 0.0f, 0f);
 		}
-		if (a >= 1.0f && a <= 2.0f) {//左の神社からきて右のゲームオブジェクトをすり抜けて右の黒エリア接触時に消滅
+		if (roll >= 1.0f && roll <= 2.0f) {//左の神社からきて右のゲームオブジェクトをすり抜けて右の黒エリア接触時に消滅
 			transform.position += new Vector3 (1f, 0f, 0f);
 		}
-		if (a > 2.0f) {//atamaと重ならないように
+		if (roll > 2.0f) {//atamaと重ならないように
 			Destroy (gameObject);
 		}
 	}
@@ -30,7 +30,7 @@ public class mikodama : MonoBehaviour {
 		// the spirit does not expire either.
 		if(playerscript1.die==0&&playerscript1.clear==0){//playerがdeadな時は消えるのを一瞬止める。無敵ではない。
 		timer += Time.deltaTime;
-		if (a < 1.0f) {
+		if (roll < 1.0f) {
 			if (timer <= 1.0f) {
 				transform.position += new Vector3 (-0.03f, 0.0f, 0f);
 			}//直線からのゆっくり
@@ -42,7 +42,7 @@ public class mikodama : MonoBehaviour {
 				transform.position += new Vector3 (-0.3f, 0f, 0f);
 			}
 		}
-		if (a >= 1.0f && a <= 2.0f) {
+		if (roll >= 1.0f && roll <= 2.0f) {
 			if (timer <= 1.0f) {
 				transform.position += new Vector3 (0.03f, 0.0f, 0f);
 			}

@@ -7,7 +7,7 @@ public class savespawner : MonoBehaviour
 {
     public GameObject save;
     private float timer;
-    private float a;
+    private float spawned;
     // Start is called before the first frame update
     void Start()
     {
@@ -17,13 +17,13 @@ public class savespawner : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(a==0 && enter2.save == 1)
+        if(spawned==0 && enter2.save == 1)
         {
 
 timer+=Time.deltaTime;
 if(timer>= 0.2f)
 {
-    a=1;
+    spawned=1;
    if (save)
                 {
 
@@ -39,7 +39,7 @@ if(timer>= 0.2f)
         // Setting enter2.save back to 0 re-arms the spawn.
         if(enter2.save == 0)
         {
-            a=0;
+            spawned=0;
             timer=0;
         }
 

@@ -6,7 +6,6 @@ using UnityEngine;
 /// </summary>
 public class sousa : MonoBehaviour
 {
-    private float a;
     public GameObject s2;
 
     public GameObject s3;

@@ -8,7 +8,7 @@ public class sousaback : MonoBehaviour
 {
     public static float sousaban;
     private float timer;
-    private float a;
+    private float pressed;
     // Start is called before the first frame update
     void Start()
     {
@@ -18,7 +18,7 @@ public class sousaback : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (a == 0)
+        if (pressed == 0)
         {
             if (Input.GetKeyDown("x"))
             {
@@ -33,17 +33,17 @@ public class sousaback : MonoBehaviour
             {
                 GetComponent<AudioSource>().Play();
                 sousaban++;
-                a = 1;
+                pressed = 1;
             }
         }
 
-        if (a == 1)
+        if (pressed == 1)
         {
 
             timer += Time.deltaTime;
             if (timer >= 0.2f)
             {
-                a = 0;
+                pressed = 0;
                 timer = 0;
             }
 

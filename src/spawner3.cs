@@ -1,14 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// One-shot delayed spawn that keeps its object alive. The a flag stops it from repeating.
+/// One-shot delayed spawn that keeps its object alive. The spawned flag stops it from repeating.
 /// </summary>
 public class spawner3 : MonoBehaviour
 {
     private float timer;
     public GameObject nannka;
     public float kannkaku;
-    private float a;
+    private float spawned;
 
     void Start()
     {
@@ -22,14 +22,14 @@ public class spawner3 : MonoBehaviour
 
         timer += Time.deltaTime;
 
-        if (a == 0 && timer >= kannkaku)
+        if (spawned == 0 && timer >= kannkaku)
         {
             if (nannka)
             {
                 Instantiate(nannka, transform.position, transform.rotation);
             }
 
-            a = 1;
+            spawned = 1;
 
         }
 

@@ -8,7 +8,7 @@ public class throwtikuwa : MonoBehaviour
 {
     private float yuu;
     private float sa;
-    private float a;
+    private float hit;
     // Start is called before the first frame update
     void Start()
     {
@@ -30,10 +30,10 @@ public class throwtikuwa : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Flight freezes when the player dies and after impact, when a = 1.
+        // Flight freezes when the player dies and after impact, when hit = 1.
         if (playerscript1.die == 0)
         {
-            if (a == 0)
+            if (hit == 0)
             {
                 if (yuu == 1)
                 {
@@ -56,14 +56,14 @@ public class throwtikuwa : MonoBehaviour
         // Hitting either stage or enemy loads scene bakuhatuoti.
         if (other.gameObject.tag == "stage")
         {
-            a = 1;
+            hit = 1;
 
             SceneManager.LoadScene("bakuhatuoti");
         }
 
         if (other.gameObject.tag == "enemy")
         {
-            a = 1;
+            hit = 1;
 
             SceneManager.LoadScene("bakuhatuoti");
         }

@@ -7,25 +7,25 @@ public class yukidama : MonoBehaviour
 {
 
     public GameObject yukiware;
-    private float a;
+    private float roll;
     void Start()
     {
         // The int overload returns 0 or 1, so each direction has an even chance.
-        a = Random.Range(0,2);
+        roll = Random.Range(0,2);
     }
 
     // Update is called once per frame
     void Update()
     {
 
-        if (a >= 0.5f)
+        if (roll >= 0.5f)
         {
             if (transform.position.z > -8.5f)
             {
                 transform.position += new Vector3(Random.Range(0.2f, 0.5f), 0.13f, -0.5f);
             }
         }
-        if (a < 0.5f)
+        if (roll < 0.5f)
         {
             if (transform.position.z > -8.5f)
             {
