@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the shared stage counter; this piece stays only until the counter reaches 1.
+/// Holds the shared fear counter; this piece stays only until the counter reaches 1.
 /// </summary>
 public class kyouhudoscript : MonoBehaviour {
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Scene piece for stage 1: pushed 30 units toward the camera when the counter is exactly 1,
+/// Scene piece for fear level 1: pushed 30 units toward the camera when the counter is exactly 1,
 /// removed from 2 on.
 /// </summary>
 public class kyouhudoscript1 : MonoBehaviour {

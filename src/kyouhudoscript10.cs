@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 10: shown at counter 10, removed from 11.
+/// Same pattern for fear level 10: shown at counter 10, removed from 11.
 /// </summary>
 public class kyouhudoscript10 : MonoBehaviour {
 	private float shown=0;//作動管理

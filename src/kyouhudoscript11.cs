@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 11: shown at counter 11, removed from 12.
+/// Same pattern for fear level 11: shown at counter 11, removed from 12.
 /// </summary>
 public class kyouhudoscript11 : MonoBehaviour {
 	private float shown=0;//作動管理

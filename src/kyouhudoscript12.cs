@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 12: shown at counter 12, removed from 13.
+/// Same pattern for fear level 12: shown at counter 12, removed from 13.
 /// </summary>
 public class kyouhudoscript12 : MonoBehaviour {
 	private float shown=0;//作動管理

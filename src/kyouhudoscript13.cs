@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 13: shown at counter 13, removed from 14.
+/// Same pattern for fear level 13: shown at counter 13, removed from 14.
 /// </summary>
 public class kyouhudoscript13 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 14: shown at counter 14, removed from 15.
+/// Same pattern for fear level 14: shown at counter 14, removed from 15.
 /// </summary>
 public class kyouhudoscript14 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 15: shown at counter 15, removed from 16.
+/// Same pattern for fear level 15: shown at counter 15, removed from 16.
 /// </summary>
 public class kyouhudoscript15 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 16: shown at counter 16, removed from 17.
+/// Same pattern for fear level 16: shown at counter 16, removed from 17.
 /// </summary>
 public class kyouhudoscript16 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 17: shown at counter 17, removed from 18.
+/// Same pattern for fear level 17: shown at counter 17, removed from 18.
 /// </summary>
 public class kyouhudoscript17 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 18: shown at counter 18, removed from 19.
+/// Same pattern for fear level 18: shown at counter 18, removed from 19.
 /// </summary>
 public class kyouhudoscript18 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 19: shown at counter 19, removed from 20.
+/// Same pattern for fear level 19: shown at counter 19, removed from 20.
 /// </summary>
 public class kyouhudoscript19 : MonoBehaviour {
 	private float shown=0;//作動管理

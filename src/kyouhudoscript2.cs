@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 2: shown at counter 2, removed from 3.
+/// Same pattern for fear level 2: shown at counter 2, removed from 3.
 /// </summary>
 public class kyouhudoscript2 : MonoBehaviour {
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 20: shown at counter 20, removed from 21.
+/// Same pattern for fear level 20: shown at counter 20, removed from 21.
 /// </summary>
 public class kyouhudoscript20 : MonoBehaviour {
 	private float shown=0;//作動管理

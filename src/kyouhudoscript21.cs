@@ -22,7 +22,7 @@ public class kyouhudoscript21 : MonoBehaviour {
 		// themselves.
 		if(kyouhudoscript.kyouhudo>=22){
 			playerscript1.clear=1;
-			// When stage 21 was skipped, the push is done first so k22 appears at the shown
+			// When level 21 was skipped, the push is done first so k22 appears at the shown
 			// position.
 			if(shown==0){
 				transform.position += new Vector3(0f, 0f, -30f);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 3: shown at counter 3, removed from 4.
+/// Same pattern for fear level 3: shown at counter 3, removed from 4.
 /// </summary>
 public class kyouhudoscript3 : MonoBehaviour {
 

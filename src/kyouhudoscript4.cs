@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 4: shown at counter 4, removed from 5.
+/// Same pattern for fear level 4: shown at counter 4, removed from 5.
 /// </summary>
 public class kyouhudoscript4 : MonoBehaviour {
 	private float shown=0;//作動管理

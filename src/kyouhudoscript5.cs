@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 5: shown at counter 5, removed from 6.
+/// Same pattern for fear level 5: shown at counter 5, removed from 6.
 /// </summary>
 public class kyouhudoscript5 : MonoBehaviour {
 	private float shown=0;//作動管理

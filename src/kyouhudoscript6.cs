@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 6: shown at counter 6, removed from 7.
+/// Same pattern for fear level 6: shown at counter 6, removed from 7.
 /// </summary>
 public class kyouhudoscript6 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 7: shown at counter 7, removed from 8.
+/// Same pattern for fear level 7: shown at counter 7, removed from 8.
 /// </summary>
 public class kyouhudoscript7 : MonoBehaviour {
 	private float shown=0;//作動管理

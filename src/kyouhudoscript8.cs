@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 8: shown at counter 8, removed from 9.
+/// Same pattern for fear level 8: shown at counter 8, removed from 9.
 /// </summary>
 public class kyouhudoscript8 : MonoBehaviour {
 	private float shown=0;//作動管理

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same pattern for stage 9: shown at counter 9, removed from 10.
+/// Same pattern for fear level 9: shown at counter 9, removed from 10.
 /// </summary>
 public class kyouhudoscript9 : MonoBehaviour {
 	private float shown=0;//作動管理
