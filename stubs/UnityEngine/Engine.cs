@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -65,10 +64,7 @@ namespace UnityEngine
             var loaded = loading;
             loading = null;
             if (loaded != null)
-            {
                 foreach (var gameObject in scene.ToList()) Remove(gameObject);
-                SceneManager.active = loaded;
-            }
             return loaded;
         }
 
@@ -84,7 +80,6 @@ namespace UnityEngine
             Input.held = new HashSet<string>();
             Input.before = new HashSet<string>();
             Time.deltaTime = 0f;
-            SceneManager.active = "";
             PlayerPrefs.prefs = null;
         }
 
